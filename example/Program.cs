@@ -2,17 +2,17 @@ using System;
 using System.Reflection;
 using UnityEngine;
 
-// Unity's part: the platform, then the LeadBoltWrapper component and its Start.
+// Unity's part: the platform, and on Android the LeadBoltWrapper component and its Start.
 if (args.Length > 0)
 {
     Application.platform = Enum.Parse<RuntimePlatform>(args[0]);
 }
 
-// A game script's part: the ad calls.
 if (Application.platform == RuntimePlatform.Android)
 {
     var wrapper = new LeadBoltWrapper();
     typeof(LeadBoltWrapper).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wrapper, null);
+    // A game script's part: the ad calls.
     LeadBoltWrapper.showLeadBoltAlert();
     LeadBoltWrapper.showLeadBoltInterstitail();
 }
