@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Reflection;
 using Xunit;
 
 public class LeadboltTests
@@ -38,9 +39,11 @@ public class LeadboltTests
     }
 
     [Fact]
-    public void InitializeOffAndroidMakesNoJavaCall()
+    public void StartAndShowOffAndroidMakeNoJavaCall()
     {
-        LeadBoltWrapper.Initialize();
+        typeof(LeadBoltWrapper).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new LeadBoltWrapper(), null);
+        LeadBoltWrapper.showLeadBoltAlert();
+        LeadBoltWrapper.showLeadBoltInterstitail();
         Assert.Null(LeadBoltWrapper.javaClass);
     }
 

@@ -14,6 +14,7 @@ public class LeadBoltWrapper : MonoBehaviour
     void Start()
     {
         Initialize();
+        leadboltInstance_ = this;
         // Initialize must run first, because SetDebuggable calls into javaObject, which only
         // Initialize assigns.
         SetDebuggable(true);
@@ -22,8 +23,8 @@ public class LeadBoltWrapper : MonoBehaviour
     //Create an instance of the LeadBoltWrapper java class
     public static void Initialize()
     {
-        // Only Android builds the Java objects. The show and debug methods call javaObject without
-        // a check, so they rely on this having run on Android.
+        // Only Android builds the Java objects. Elsewhere javaObject stays null, and the show and
+        // debug methods do nothing.
         if (leadboltInstance_ == null && Application.platform == RuntimePlatform.Android)
         {
 
@@ -43,18 +44,18 @@ public class LeadBoltWrapper : MonoBehaviour
     public static void showLeadBoltInterstitail()
     {
         // This string must match the Java method name exactly, whatever this C# method is called.
-        javaObject.Call("showLeadBoltInterstitial");
+        javaObject?.Call("showLeadBoltInterstitial");
     }
 
     //Show alert banner if this method is called
     public static void showLeadBoltAlert()
     {
-        javaObject.Call("showLeadBoltAlert");
+        javaObject?.Call("showLeadBoltAlert");
     }
 
     public void SetDebuggable(bool d)
     {
-        javaObject.Call("setDebug", d);
+        javaObject?.Call("setDebug", d);
     }
 
     private static LeadBoltWrapper leadboltInstance_ = null;
