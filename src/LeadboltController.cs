@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 
 public class LeadBoltWrapper : MonoBehaviour
 {

@@ -42,5 +42,3 @@ namespace UnityEngine
         }
     }
 }
-
-namespace UnityEngine.SocialPlatforms { }
