@@ -52,9 +52,9 @@ public class LeadBoltWrapper : MonoBehaviour
         javaObject?.Call("showLeadBoltAlert");
     }
 
-    public void SetDebuggable(bool d)
+    public void SetDebuggable(bool debuggable)
     {
-        javaObject?.Call("setDebug", d);
+        javaObject?.Call("setDebug", debuggable);
     }
 
     private static LeadBoltWrapper leadboltInstance_ = null;
@@ -101,22 +101,19 @@ public class LeadboltController : MonoBehaviour {
         }
     }
 
-    /// <summary>
-    /// The argument is passed through as the mode string, whatever its name says.
-    /// </summary>
-    public static void setLocationControl(string sectId)
+    public static void setLocationControl(string newMode)
     {
         if (Application.platform == RuntimePlatform.IPhonePlayer)
         {
-            _adSetLocationControl(sectId);
+            _adSetLocationControl(newMode);
         }
     }
 
-    public static void setLandscapeMode(string sectId)
+    public static void setLandscapeMode(string newMode)
     {
         if (Application.platform == RuntimePlatform.IPhonePlayer)
         {
-            _adSetLandscapeMode(sectId);
+            _adSetLandscapeMode(newMode);
         }
     }
 
